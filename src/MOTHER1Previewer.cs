@@ -28,7 +28,7 @@ namespace MOTHER1Funland
         private byte[] tileLookup;
         private TextTable[] textTable;
 
-        private string text;
+        private string text = "";
 
         private int scale = 1;
 
