@@ -106,7 +106,7 @@ namespace MOTHER1Funland
             if (fontData == null || tileLookup == null || textTable == null || text == null)
                 return;
 
-            bmpDraw = new Bitmap(drawWidth * scale, drawHeight * scale, PixelFormat.Format24bppRgb);
+            bmpDraw = new Bitmap(drawWidth * scale, drawHeight * scale, PixelFormat.Format32bppRgb);
             Graphics g = Graphics.FromImage(bmpDraw);
 
             g.FillRectangle(Brushes.Black, 0, 0, drawWidth * scale, drawHeight * scale);
