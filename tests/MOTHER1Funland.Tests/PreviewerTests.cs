@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Text;
-using System.Windows.Forms;
 using Xunit;
 using static MOTHER1Funland.Tests.App;
 
@@ -13,18 +12,19 @@ namespace MOTHER1Funland.Tests
     /// </summary>
     public class PreviewerTests
     {
+        private readonly frmMain form = Start();
         private readonly MOTHER1Previewer preview;
 
         public PreviewerTests()
         {
-            preview = Find<MOTHER1Previewer>(Start(), "mText");
+            preview = Find<MOTHER1Previewer>(form, "mText");
             preview.Scale = 1;
         }
 
         private Bitmap Draw(string text)
         {
             preview.Text = text;
-            return (Bitmap)((PictureBox)preview.Controls[0]).Image;
+            return Preview(form);
         }
 
         /// <summary>
