@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -26,6 +27,14 @@ namespace MOTHER1Funland.Tests
             return form;
         }
 
+        /// <summary>
+        /// Whether any pixel of the row is lit.
+        /// </summary>
+        private static bool Lit(Bitmap bmp, int y)
+        {
+            return Enumerable.Range(0, bmp.Width).Any(x => bmp.GetPixel(x, y).R > 0);
+        }
+
         [Fact]
         public void StartShowsTheCharacterSheetAndDrawsIt()
         {
@@ -33,9 +42,10 @@ namespace MOTHER1Funland.Tests
 
             string sheet = (string)typeof(frmMain).GetField("defaultString", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
             Assert.Equal(sheet, Find<TextBox>(form, "txtEnglish").Text);
-            int scale = Preview(form).Width / 224;
+            Bitmap preview = Preview(form);
+            int scale = preview.Width / 224;
             for (int line = 0; line < 4; line++)
-                Assert.Contains(Enumerable.Range(0, 224 * scale), x => Preview(form).GetPixel(x, (line * 10 + 4) * scale).R > 0);
+                Assert.True(Lit(preview, (line * 10 + 4) * scale));
         }
 
         [Fact]
@@ -85,9 +95,11 @@ namespace MOTHER1Funland.Tests
             string path = Path.GetTempFileName();
             Call(form, "SaveScript", path);
 
-            Assert.Equal(2172, File.ReadAllLines(path).Count(line => line.Contains("-E: ")));
-            Assert.Equal("87B-E: ", File.ReadAllLines(path).Last());
-            frmMain again = Loaded(File.ReadAllLines(path));
+            string[] saved = File.ReadAllLines(path);
+
+            Assert.Equal(2172, saved.Count(line => line.Contains("-E: ")));
+            Assert.Equal("87B-E: ", saved.Last());
+            frmMain again = Loaded(saved);
             Assert.Equal("eng zero", Find<TextBox>(again, "txtEnglish").Text);
             Assert.Equal("// first\r\n// second\r\n", Find<TextBox>(again, "txtComments").Text);
             Find<Button>(again, "btnLineDown").PerformClick();
@@ -100,11 +112,11 @@ namespace MOTHER1Funland.Tests
             frmMain form = Start();
             Find<TextBox>(form, "txtEnglish").Text = "";
             Find<Button>(form, "btnPreview").PerformClick();
-            Assert.DoesNotContain(Enumerable.Range(0, Preview(form).Width), x => Preview(form).GetPixel(x, 4).R > 0);
+            Assert.False(Lit(Preview(form), 4));
 
             Find<TextBox>(form, "txtEnglish").Text = "A";
             Find<Button>(form, "btnPreview").PerformClick();
-            Assert.Contains(Enumerable.Range(0, Preview(form).Width), x => Preview(form).GetPixel(x, 4).R > 0);
+            Assert.True(Lit(Preview(form), 4));
         }
 
         [Fact]
