@@ -106,6 +106,7 @@ namespace MOTHER1Funland
             if (fontData == null || tileLookup == null || textTable == null || text == null)
                 return;
 
+            Bitmap oldBmp = bmpDraw;
             bmpDraw = new Bitmap(drawWidth * scale, drawHeight * scale, PixelFormat.Format32bppRgb);
             Graphics g = Graphics.FromImage(bmpDraw);
 
@@ -115,6 +116,8 @@ namespace MOTHER1Funland
             this.Width = pMain.Width = drawWidth * scale;
             pMain.Height = drawHeight * scale;
             pMain.Image = bmpDraw;
+            if (oldBmp != null)
+                oldBmp.Dispose();
 
             int strCount = 0;
             // Lines start 8 scaled pixels in and advance 10 scaled pixels down.

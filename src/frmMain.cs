@@ -149,6 +149,7 @@ namespace MOTHER1Funland
                 currentLine++;
 
                 // check for comments
+                tEntry[i].comment = null;
                 while (currentLine < lines.Length)
                 {
                     s = GetLine(lines, ref currentLine);
@@ -156,8 +157,7 @@ namespace MOTHER1Funland
 
                     if (s.StartsWith("//"))
                     {
-                        // Comments are appended to what the entry already holds, each followed by
-                        // CRLF.
+                        // Comments read for this entry are appended, each followed by CRLF.
                         tEntry[i].comment += GetLine(lines, ref currentLine) + "\r\n";
                         currentLine++;
                     }
@@ -241,7 +241,7 @@ namespace MOTHER1Funland
                 
                 // Display-only newlines. ApplyChanges strips every CRLF again before storing.
                 if(chkNewline.Checked)
-                    txtEnglish.Text = tEntry[curEntry].english.Replace("[BREAK]", "[BREAK]\r\n");
+                    txtEnglish.Text = tEntry[curEntry].english?.Replace("[BREAK]", "[BREAK]\r\n");
                 else
                     txtEnglish.Text = tEntry[curEntry].english;
 
@@ -339,6 +339,7 @@ namespace MOTHER1Funland
 
         private void chkNewline_CheckedChanged(object sender, EventArgs e)
         {
+            ApplyChanges();
             DisplayText();
         }
 

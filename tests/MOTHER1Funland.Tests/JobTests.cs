@@ -57,6 +57,10 @@ namespace MOTHER1Funland.Tests
             Assert.Equal("eng zero", Find<TextBox>(form, "txtEnglish").Text);
             Assert.Equal("// first\r\n// second\r\n", Find<TextBox>(form, "txtComments").Text);
             Assert.Equal("of 2172", Find<Label>(form, "lblLineOf").Text);
+
+            Call(form, "LoadScript", Script(twoEntries));
+            Call(form, "DisplayText");
+            Assert.Equal("// first\r\n// second\r\n", Find<TextBox>(form, "txtComments").Text);
         }
 
         [Fact]
@@ -143,6 +147,12 @@ namespace MOTHER1Funland.Tests
             frmMain form = Loaded("000: orig", "000-E: A[BREAK]B");
             Find<CheckBox>(form, "chkNewline").Checked = true;
             Assert.Equal("A[BREAK]\r\nB", Find<TextBox>(form, "txtEnglish").Text);
+            Find<TextBox>(form, "txtEnglish").Text = "C[BREAK]\r\nD";
+            Find<CheckBox>(form, "chkNewline").Checked = false;
+            Assert.Equal("C[BREAK]D", Find<TextBox>(form, "txtEnglish").Text);
+            Find<CheckBox>(form, "chkNewline").Checked = true;
+            Enter(Find<TextBox>(form, "txtLine"), "1");
+            Assert.Equal("", Find<TextBox>(form, "txtEnglish").Text);
             form.Close();
 
             Settings.Reload();

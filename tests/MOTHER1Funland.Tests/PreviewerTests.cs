@@ -103,7 +103,7 @@ namespace MOTHER1Funland.Tests
         [Fact]
         public void ScaleTwoDrawsEachPixelAsTwoByTwo()
         {
-            Bitmap one = Draw("Ag");
+            Bitmap one = new Bitmap(Draw("Ag"));
             preview.Scale = 2;
             Bitmap two = Draw("Ag");
 
