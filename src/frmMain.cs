@@ -138,13 +138,13 @@ namespace MOTHER1Funland
                 // original text
                 string s = GetLine(lines, ref currentLine);
                 // Drops the 5-character prefix that SaveScript writes, for example "01A: ".
-                tEntry[i].orig = s.Substring(0 + 5);
+                tEntry[i].orig = s.Substring(5);
                 currentLine++;
 
                 // english text
                 s = GetLine(lines, ref currentLine);
                 // Drops the 7-character prefix "01A-E: ".
-                tEntry[i].english = s.Substring(0 + 7);
+                tEntry[i].english = s.Substring(7);
 
                 currentLine++;
 
